@@ -8,12 +8,10 @@ namespace DSBuffTool
     class ProcessLogger
     {
         
-        public static void Start(string outputXMLFileName, Logger processLogger)
+        public static void Start(string outputXMLFileName, ref Logger processLogger)
         {
             string LogFileName;
-            // processLogger is a by-value parameter, so the new Logger is never seen by the
-            // caller.
-            if (outputXMLFileName == null)
+            if (string.IsNullOrEmpty(outputXMLFileName))
             {
                 //Only write to standard output, no log file name
                 processLogger = new Logger();
