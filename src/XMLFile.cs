@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.IO;
 
@@ -39,16 +40,15 @@ namespace DSBuffTool
 
             using (XmlReader reader = XmlReader.Create(xmlInputFile))
             {
-                while (reader.Read())
+                while (!reader.EOF)
                 {
                     // Matching is by element name only, ignoring parent elements; a repeated name
                     // keeps the last value.
                     switch (reader.Name)
                     {
                         case "DistCalcType":
-                            // ReadElementContentAsString moves the reader past the element, so the
-                            // next Read call may skip one node; this matters only when elements
-                            // are adjacent with no whitespace between them.
+                            // ReadElementContentAsString moves the reader past the element, onto
+                            // the next node, so only the default case reads on.
                             distCalcType = reader.ReadElementContentAsString();
                             break;
                         case "ParcelFile":
@@ -85,36 +85,39 @@ namespace DSBuffTool
                             buffTyp = reader.ReadElementContentAsString();
                             break;
                         case "BuffDist1":
-                            // Parsing uses the current culture, so a decimal comma or point must
-                            // match the machine's settings, or a FormatException is thrown.
-                            buffDist1 = Convert.ToDouble(reader.ReadElementContentAsString());
+                            // Numbers are read and written with a decimal point whatever the
+                            // machine's culture; a decimal comma throws a FormatException.
+                            buffDist1 = double.Parse(reader.ReadElementContentAsString(), NumberStyles.Float, CultureInfo.InvariantCulture);
                             break;
                         case "BuffDecaySlope1":
-                            buffDecay1 = Convert.ToDouble(reader.ReadElementContentAsString());
+                            buffDecay1 = double.Parse(reader.ReadElementContentAsString(), NumberStyles.Float, CultureInfo.InvariantCulture);
                             break;
                         case "BuffExpParam1":
-                            buffExp1 = Convert.ToDouble(reader.ReadElementContentAsString());
+                            buffExp1 = double.Parse(reader.ReadElementContentAsString(), NumberStyles.Float, CultureInfo.InvariantCulture);
                             break;
                         case "BuffOffset1":
-                            buffOffset1 = Convert.ToDouble(reader.ReadElementContentAsString());
+                            buffOffset1 = double.Parse(reader.ReadElementContentAsString(), NumberStyles.Float, CultureInfo.InvariantCulture);
                             break;
                         case "BuffDist2":
-                            buffDist2 = Convert.ToDouble(reader.ReadElementContentAsString());
+                            buffDist2 = double.Parse(reader.ReadElementContentAsString(), NumberStyles.Float, CultureInfo.InvariantCulture);
                             break;
                         case "BuffDecaySlope2":
-                            buffDecay2 = Convert.ToDouble(reader.ReadElementContentAsString());
+                            buffDecay2 = double.Parse(reader.ReadElementContentAsString(), NumberStyles.Float, CultureInfo.InvariantCulture);
                             break;
                         case "BuffExpParam2":
-                            buffExp2 = Convert.ToDouble(reader.ReadElementContentAsString());
+                            buffExp2 = double.Parse(reader.ReadElementContentAsString(), NumberStyles.Float, CultureInfo.InvariantCulture);
                             break;
                         case "BuffOffset2":
-                            buffOffset2 = Convert.ToDouble(reader.ReadElementContentAsString());
+                            buffOffset2 = double.Parse(reader.ReadElementContentAsString(), NumberStyles.Float, CultureInfo.InvariantCulture);
                             break;
                         case "BufferedParcelFile":
                             parcelOutputFileName = reader.ReadElementContentAsString();
                             break;
                         case "SaveXMLFile":
                             outputXMLFileName = reader.ReadElementContentAsString();
+                            break;
+                        default:
+                            reader.Read();
                             break;
                     }
                 }
@@ -152,16 +155,15 @@ namespace DSBuffTool
                 writer.WriteStartElement("PARAMETERS");
                 writer.WriteElementString("DistCalcType", Convert.ToString(distCalcType));
                 writer.WriteElementString("BuffType", Convert.ToString(buffTyp));
-                // Written in the current culture, which matches Read only on a machine with the
-                // same culture.
-                writer.WriteElementString("BuffDist1", Convert.ToString(buffDist1));
-                writer.WriteElementString("BuffDecaySlope1", Convert.ToString(buffDecay1));
-                writer.WriteElementString("BuffExpParam1", Convert.ToString(buffExp1));
-                writer.WriteElementString("BuffOffset1", Convert.ToString(buffOffset1));
-                writer.WriteElementString("BuffDist2", Convert.ToString(buffDist2));
-                writer.WriteElementString("BuffDecaySlope2", Convert.ToString(buffDecay2));
-                writer.WriteElementString("BuffExpParam2", Convert.ToString(buffExp2));
-                writer.WriteElementString("BuffOffset2", Convert.ToString(buffOffset2));
+                // Written with a decimal point, as Read expects.
+                writer.WriteElementString("BuffDist1", Convert.ToString(buffDist1, CultureInfo.InvariantCulture));
+                writer.WriteElementString("BuffDecaySlope1", Convert.ToString(buffDecay1, CultureInfo.InvariantCulture));
+                writer.WriteElementString("BuffExpParam1", Convert.ToString(buffExp1, CultureInfo.InvariantCulture));
+                writer.WriteElementString("BuffOffset1", Convert.ToString(buffOffset1, CultureInfo.InvariantCulture));
+                writer.WriteElementString("BuffDist2", Convert.ToString(buffDist2, CultureInfo.InvariantCulture));
+                writer.WriteElementString("BuffDecaySlope2", Convert.ToString(buffDecay2, CultureInfo.InvariantCulture));
+                writer.WriteElementString("BuffExpParam2", Convert.ToString(buffExp2, CultureInfo.InvariantCulture));
+                writer.WriteElementString("BuffOffset2", Convert.ToString(buffOffset2, CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 writer.WriteStartElement("OUTPUTS");

@@ -1,4 +1,7 @@
+using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,17 +13,31 @@ namespace DSBuffTool.Tests
         public void FormLoadsASettingsFileAndSavesItBackEqual()
         {
             string dir = Inputs.NewFolder();
-            string loaded = Path.Combine(dir, "loaded.xml"), saved = Path.Combine(dir, "saved.xml");
-            XMLFile.Save(loaded, "parcels.txt", "intersections.txt", "stops.txt", "parks.txt", "circuity.txt", "nodes.txt", "nodedist.bin", "parcelnode.txt", "parknode.txt",
-                "Node-to-Node", "Binary", "Exponential decay", 1320, 0.5, 0.002, 660, 2640, 0.25, 0.001, 1320, "buffered.txt");
-
-            using (DSBuff form = new DSBuff())
+            string loaded = Path.Combine(dir, "loaded.xml"), saved = Path.Combine(dir, "saved.xml"), written;
+            CultureInfo machine = Thread.CurrentThread.CurrentCulture;
+            try
             {
-                form.LoadSettings(loaded);
-                form.SaveSettings(saved);
+                // Saved where the decimal separator is a comma, loaded where a comma groups thousands
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                XMLFile.Save(loaded, "parcels.txt", "intersections.txt", "stops.txt", "parks.txt", "circuity.txt", "nodes.txt", "nodedist.bin", "parcelnode.txt", "parknode.txt",
+                    "Node-to-Node", "Binary", "Exponential decay", 1320, 0.5, 0.002, 660, 2640, 0.25, 0.001, 1320, "buffered.txt");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                // and written on one line, with no white space between the elements
+                written = File.ReadAllText(loaded);
+                File.WriteAllText(loaded, Regex.Replace(written, ">\\s+<", "><"));
+
+                using (DSBuff form = new DSBuff())
+                {
+                    form.LoadSettings(loaded);
+                    form.SaveSettings(saved);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = machine;
             }
 
-            Assert.Equal(File.ReadAllText(loaded).Replace(loaded, saved), File.ReadAllText(saved));
+            Assert.Equal(written.Replace(loaded, saved), File.ReadAllText(saved));
         }
 
         [Fact]
