@@ -42,9 +42,10 @@ namespace DSBuffTool
 
                     double result;
 
-                    // The values are already doubles, so a round trip through a string fails only
-                    // for text that cannot parse back, and these checks almost always pass.
-                    if (!(Double.TryParse(Convert.ToString(buffDist1), out result)))
+                    // A missing number arrives as 0, as XMLFile.Read and the form leave it, so a
+                    // buffer distance of 0 is missing. The decay values may rightly be 0; their
+                    // round trip through a string almost always passes.
+                    if (buffDist1 == 0)
                         MissingItems.Add("Missing data: buffer 1 distance (ft)");
                     // Decay and offset are needed only for "Logistic decay", and the exponent only
                     // for "Exponential decay".
@@ -54,7 +55,7 @@ namespace DSBuffTool
                         MissingItems.Add("Missing data: buffer 1 offset");
                     if (buffTyp == "Exponential decay" & !(Double.TryParse(Convert.ToString(buffExp1), out result)))
                         MissingItems.Add("Missing data: buffer 1 exponential decay parameter");
-                    if (!(Double.TryParse(Convert.ToString(buffDist2), out result)))
+                    if (buffDist2 == 0)
                         MissingItems.Add("Missing data: buffer 2 distance (ft)");
                     if (buffTyp == "Logistic decay" & !(Double.TryParse(Convert.ToString(buffDecay2), out result)))
                         MissingItems.Add("Missing data: buffer 2 decay slope");
