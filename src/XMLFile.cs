@@ -153,8 +153,8 @@ namespace DSBuffTool
                 writer.WriteElementString("OpenSpacesNodeFile", openNodeFileName);
                 writer.WriteEndElement();
                 writer.WriteStartElement("PARAMETERS");
-                writer.WriteElementString("DistCalcType", Convert.ToString(distCalcType));
-                writer.WriteElementString("BuffType", Convert.ToString(buffTyp));
+                writer.WriteElementString("DistCalcType", distCalcType);
+                writer.WriteElementString("BuffType", buffTyp);
                 // Written with a decimal point, as Read expects.
                 writer.WriteElementString("BuffDist1", Convert.ToString(buffDist1, CultureInfo.InvariantCulture));
                 writer.WriteElementString("BuffDecaySlope1", Convert.ToString(buffDecay1, CultureInfo.InvariantCulture));
