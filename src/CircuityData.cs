@@ -21,7 +21,7 @@ namespace DSBuffTool
                 if (circuityFileName != "")
                 {
 
-                    using (System.IO.StreamReader readFile = new StreamReader(circuityFileName))
+                    using (StreamReader readFile = new StreamReader(circuityFileName))
                     {
                         string inputStr;
                         string[] inarray;

@@ -16,7 +16,7 @@ namespace DSBuffTool
             {
                 if (intersectionFileName != "")
                 {
-                    using (System.IO.StreamReader readFile = new StreamReader(intersectionFileName))
+                    using (StreamReader readFile = new StreamReader(intersectionFileName))
                     {
                         string inputStr;
                         string[] inarray;

@@ -31,7 +31,7 @@ namespace DSBuffTool
                     while ((line = reader.ReadLine()) != null)
                     {
                         nodeCount += 1;
-                        if (nodeCount % 10000 == 0) { System.Console.WriteLine("Read {0} records", nodeCount); }
+                        if (nodeCount % 10000 == 0) { Console.WriteLine("Read {0} records", nodeCount); }
 
                         // Fields may be separated by spaces, tabs or commas; runs of separators
                         // count as one.
@@ -43,7 +43,7 @@ namespace DSBuffTool
                     // Assigned only after the loop, so nnodes equals the number of data rows after
                     // the header.
                     nnodes = nodeCount;
-                    System.Console.WriteLine("Read {0} records", nodeCount);
+                    Console.WriteLine("Read {0} records", nodeCount);
                 }
 
                 for (int n = 1; n <= 9999999; n++) { nodeord[n] = 0; }
