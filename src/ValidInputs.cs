@@ -15,8 +15,6 @@ namespace DSBuffTool
         public static bool Check(string outputXMLFileName, string parcelFileName, string intersectionFileName, string transitStopsFileName, string openSpacesFileName, string circuityFileName, string nodeFileName, string nodeDistanceFileName, string parcelNodeFileName, string openNodeFileName, string distCalcType, string nodeDistType,
             string buffTyp, double buffDist1, double buffDecay1, double buffExp1, double buffOffset1, double buffDist2, double buffDecay2, double buffExp2, double buffOffset2, string parcelOutputFileName)
         {
-            String[] missingData;
-
             List<string> MissingItems = new List<string>();
 
                     if (parcelFileName.Length == 0)
@@ -69,9 +67,8 @@ namespace DSBuffTool
 
             if (MissingItems.Any())
             {
-                missingData = MissingItems.ToArray();
                 // The second argument is ignored because the format string has no placeholders.
-                Console.WriteLine(string.Join("\n", missingData), "Missing Items");
+                Console.WriteLine(string.Join("\n", MissingItems), "Missing Items");
                 return false;
             }
 
